@@ -15,9 +15,9 @@ public class soundController:MonoBehaviour
 	void OnEnable()
 	{
 
+		audioSource = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt ("Sound") == 1) {
 
-			audioSource = GetComponent<AudioSource>();
 			audioSource.Play();
 		}
 	}
@@ -34,11 +34,11 @@ public class soundController:MonoBehaviour
 	public void SoundPause()
 	{
 
-		// Stops every AudioSource in the scene, not just this one.
+		// Pauses every AudioSource in the scene, not just this one.
 		allAudioSources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
 		foreach (AudioSource audioS in allAudioSources)
 		{
-			audioS.Stop();
+			audioS.Pause();
 		}
 
 		Debug.Log("Audio Pause");
@@ -48,8 +48,6 @@ public class soundController:MonoBehaviour
 	public void SoundResume()
 	{
 
-		// audioSource is only assigned when sound was enabled at OnEnable, and a source halted by
-		// Stop does not resume through UnPause.
 		audioSource.UnPause();
 		Debug.Log("Audio Resume");
 	}

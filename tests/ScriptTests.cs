@@ -96,6 +96,27 @@ public class ScriptTests
         Assert.Equal(plays, effects.SoundFX.Contains(source.clip));
     }
 
+    [Theory]
+    [InlineData(1, true)]
+    [InlineData(0, false)]
+    public void SoundControllerPausesEverySourceAndResumesTheMusic(int sound, bool plays)
+    {
+        PlayerPrefs.SetInt("Sound", sound);
+        var other = Make("Other").AddComponent<AudioSource>();
+        other.clip = new AudioClip { name = "other" };
+        other.Play();
+        var music = Make("Music");
+        var source = music.AddComponent<AudioSource>();
+        source.clip = new AudioClip { name = "music" };
+        music.AddComponent<soundController>();
+        Start(music);
+        Assert.Equal(plays, source.isPlaying);
+        Assert.Equal("Audio Pause", Output(() => music.SendMessage("SoundPause")));
+        Assert.False(source.isPlaying || other.isPlaying);
+        Assert.Equal("Audio Resume", Output(() => music.SendMessage("SoundResume")));
+        Assert.Equal(plays, source.isPlaying);
+    }
+
     [Fact]
     public void DrawgismozDrawsARedSphereAtItsPosition()
     {

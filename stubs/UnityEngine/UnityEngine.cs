@@ -95,14 +95,21 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool isPlaying { get; private set; }
+        bool paused;
 
         public void Play() => isPlaying = clip != null;
 
-        public void Stop() => isPlaying = false;
+        public void Pause()
+        {
+            paused |= isPlaying;
+            isPlaying = false;
+        }
 
-        // Only a paused source resumes, and nothing pauses one.
+        // Only a paused source resumes.
         public void UnPause()
         {
+            isPlaying |= paused;
+            paused = false;
         }
     }
 
