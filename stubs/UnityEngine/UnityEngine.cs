@@ -52,7 +52,7 @@ namespace UnityEngine
         // Calls the method of that name, public or not, on every component of this object.
         public void SendMessage(string methodName)
         {
-            foreach (var component in components.ToArray())
+            foreach (var component in components)
             {
                 component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                     ?.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
