@@ -37,7 +37,7 @@ public class playRandomSound : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		if ((PlayerPrefs.GetInt("Sound") == 1))
+		if (PlayerPrefs.GetInt("Sound") == 1)
 		{
 
 			aSource.Play();

@@ -18,11 +18,11 @@ public class sceneManager : MonoBehaviour
 		// Only levels 2 and 8 get an extra terrain, and it is switched on in Awake so it is active
 		// before any Start runs.
 		if (PlayerPrefs.GetInt ("Level Number") == 2) {
-			if ((TerrainOne)) {
+			if (TerrainOne) {
 				TerrainOne.SetActive (true);
 			}
 		} else if (PlayerPrefs.GetInt ("Level Number") == 8) {
-			if ((TerrainTwo)) {
+			if (TerrainTwo) {
 				TerrainTwo.SetActive (true);
 			}
 		}
@@ -82,7 +82,7 @@ public class sceneManager : MonoBehaviour
 			LevelTwo.SetActive(true);
 			Player.transform.position = PlayerPointTwo.transform.position;
 			// Only level 9 hides fx, and only when fx is assigned.
-			if ((fx))
+			if (fx)
 			{
 				fx.SetActive(false);
 			}

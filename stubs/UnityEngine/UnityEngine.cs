@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         public string name;
 
-        // An object converts to true when it is there, as in `if ((fx))`.
+        // An object converts to true when it is there, as in `if (fx)`.
         public static implicit operator bool(Object o) => o != null;
 
         // Every component of that type on the scene's objects, in an array made as that type's array.
